@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class soundoffScript : MonoBehaviour
+{
+
+	public Rigidbody2D soundbtn;
+	
+	void Start ()
+	{
+	}
+	
+	void OnMouseDown ()
+	{
+		// Swaps this button for its "sound on" twin.
+		StaticVariables.sound = false;
+		var instance2 = Instantiate(soundbtn,new Vector3(0.0f,0.0f,-1.0f),Quaternion.Euler(new Vector3(0,0,0)))as Rigidbody2D;
+		Destroy(gameObject);
+	}
+
+
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class soundonScript : MonoBehaviour
+{
+	public Rigidbody2D soundbtn;
+	// Use this for initialization
+	void Start ()
+	{
+	}
+	
+	void OnMouseDown ()
+	{
+		// Swaps this button for its "sound off" twin.
+		StaticVariables.sound = true;
+		var instance2 = Instantiate(soundbtn,new Vector3(0.0f,0.0f,-1.0f),Quaternion.Euler(new Vector3(0,0,0)))as Rigidbody2D;
+		Destroy(gameObject);
+	}
+
+
+}
