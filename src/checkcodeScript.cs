@@ -62,6 +62,7 @@ public class checkcodeScript : MonoBehaviour {
 		if (StaticVariables.boxopen){
 			return;
 		}
+		StaticVariables.boxopen = true;
 		SoundEffectsHelper.Instance.Makeperplex();
 		GameObject tempObject=GameObject.Find("redboxbig2");
 		// The closed box is removed before the open one is spawned at the same spot.

@@ -118,6 +118,16 @@ public class GameTests {
 		Frame("send checkcode " + method);
 		Assert.Null(GameObject.Find(opened));
 	}
+
+	[Fact]
+	public void RedBoxOpensOnce() {
+		Frame("send checkcode showrebbox");
+		Frame("send checkcode showrebbox");
+		Assert.Null(GameObject.Find("redboxbig2"));
+		Assert.Equal(new Vector3(-53.03f, 0, -2), GameObject.scene.Single(g => g.name == "redboxopen(Clone)").transform.position);
+		Assert.Equal(new Vector3(-52, -0.83f, -3), GameObject.scene.Single(g => g.name == "doorkey(Clone)").transform.position);
+		Assert.Equal("perplex", AudioSource.played.Last());
+	}
 }
 
 public class QuitsceneTests {
