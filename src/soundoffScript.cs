@@ -13,7 +13,7 @@ public class soundoffScript : MonoBehaviour
 	{
 		// Swaps this button for its "sound on" twin.
 		StaticVariables.sound = false;
-		var instance2 = Instantiate(soundbtn,new Vector3(0.0f,0.0f,-1.0f),Quaternion.Euler(new Vector3(0,0,0)))as Rigidbody2D;
+		Instantiate(soundbtn,new Vector3(0.0f,0.0f,-1.0f),Quaternion.Euler(new Vector3(0,0,0)));
 		Destroy(gameObject);
 	}
 

@@ -12,7 +12,7 @@ public class soundonScript : MonoBehaviour
 	{
 		// Swaps this button for its "sound off" twin.
 		StaticVariables.sound = true;
-		var instance2 = Instantiate(soundbtn,new Vector3(0.0f,0.0f,-1.0f),Quaternion.Euler(new Vector3(0,0,0)))as Rigidbody2D;
+		Instantiate(soundbtn,new Vector3(0.0f,0.0f,-1.0f),Quaternion.Euler(new Vector3(0,0,0)));
 		Destroy(gameObject);
 	}
 
