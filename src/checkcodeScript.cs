@@ -38,7 +38,7 @@ public class checkcodeScript : MonoBehaviour {
 			return;
 		}
 		SoundEffectsHelper.Instance.Makeperplex();
-		Instantiate(opensuitcase2,new Vector3(20.0f,0.0f,-1.0f),Quaternion.Euler(new Vector3(0,0,0)));
+		Instantiate(opensuitcase2,new Vector3(20.0f,0.0f,-1.0f),Quaternion.identity);
 	}	
 	public void showsuitcase()
 	{
@@ -46,7 +46,7 @@ public class checkcodeScript : MonoBehaviour {
 			return;
 		}
 		SoundEffectsHelper.Instance.Makeperplex();
-		Instantiate(opensuitcase,new Vector3(10.0f,0.0f,-1.0f),Quaternion.Euler(new Vector3(0,0,0)));
+		Instantiate(opensuitcase,new Vector3(10.0f,0.0f,-1.0f),Quaternion.identity);
 	}	
 	public void showlocker()
 	{
@@ -54,7 +54,7 @@ public class checkcodeScript : MonoBehaviour {
 			return;
 		}
 		SoundEffectsHelper.Instance.Makeperplex();
-		Instantiate(openlocker,new Vector3(-19.7f,0.0f,-1.0f),Quaternion.Euler(new Vector3(0,0,0)));
+		Instantiate(openlocker,new Vector3(-19.7f,0.0f,-1.0f),Quaternion.identity);
 	}
 	public void showrebbox()
 	{
@@ -67,9 +67,9 @@ public class checkcodeScript : MonoBehaviour {
 		GameObject tempObject=GameObject.Find("redboxbig2");
 		// The closed box is removed before the open one is spawned at the same spot.
 		Destroy(tempObject);  // remove the target object
-		Instantiate(redboxopen,new Vector3(-53.03f,0.0f,-2.0f),Quaternion.Euler(new Vector3(0,0,0)));
+		Instantiate(redboxopen,new Vector3(-53.03f,0.0f,-2.0f),Quaternion.identity);
 		// Key sits one step nearer the camera (z -3) than the open box (z -2) so it draws in
 		// front.
-		Instantiate(doorkey,new Vector3(-52f,-0.83f,-3.0f),Quaternion.Euler(new Vector3(0,0,0)));
+		Instantiate(doorkey,new Vector3(-52f,-0.83f,-3.0f),Quaternion.identity);
 	}
 }

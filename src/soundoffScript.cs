@@ -13,7 +13,7 @@ public class soundoffScript : MonoBehaviour
 	{
 		// Swaps this button for its "sound on" twin.
 		StaticVariables.sound = false;
-		Instantiate(soundbtn,new Vector3(0.0f,0.0f,-1.0f),Quaternion.Euler(new Vector3(0,0,0)));
+		Instantiate(soundbtn,new Vector3(0.0f,0.0f,-1.0f),Quaternion.identity);
 		Destroy(gameObject);
 	}
 

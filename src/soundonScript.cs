@@ -12,7 +12,7 @@ public class soundonScript : MonoBehaviour
 	{
 		// Swaps this button for its "sound off" twin.
 		StaticVariables.sound = true;
-		Instantiate(soundbtn,new Vector3(0.0f,0.0f,-1.0f),Quaternion.Euler(new Vector3(0,0,0)));
+		Instantiate(soundbtn,new Vector3(0.0f,0.0f,-1.0f),Quaternion.identity);
 		Destroy(gameObject);
 	}
 

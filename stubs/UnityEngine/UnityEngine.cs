@@ -140,7 +140,7 @@ namespace UnityEngine {
 	}
 
 	public struct Quaternion {
-		public static Quaternion Euler(Vector3 euler) { return new Quaternion(); } // nothing is rotated here
+		public static Quaternion identity { get { return new Quaternion(); } } // nothing is rotated here
 	}
 
 	public enum KeyCode { None, Escape }
