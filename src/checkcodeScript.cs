@@ -64,9 +64,8 @@ public class checkcodeScript : MonoBehaviour {
 		}
 		StaticVariables.boxopen = true;
 		SoundEffectsHelper.Instance.Makeperplex();
-		GameObject tempObject=GameObject.Find("redboxbig2");
 		// The closed box is removed before the open one is spawned at the same spot.
-		Destroy(tempObject);  // remove the target object
+		Destroy(GameObject.Find("redboxbig2"));  // remove the target object
 		Instantiate(redboxopen,new Vector3(-53.03f,0.0f,-2.0f),Quaternion.identity);
 		// Key sits one step nearer the camera (z -3) than the open box (z -2) so it draws in
 		// front.

@@ -13,9 +13,8 @@ public class itemSelection : MonoBehaviour {
 		// Moves the tint over the clicked item as a selection highlight; y +2.3 matches where
 		// items sit in the bar.
 		tint.transform.position = new Vector3(transform.position.x,buttons.transform.position.y+2.3f,-5);
-		string obj_name = gameObject.name;
 		// Other scripts compare this name, so the object's name must match exactly.
-		StaticVariables.itemClicked = obj_name;
+		StaticVariables.itemClicked = gameObject.name;
 		SoundEffectsHelper.Instance.Makewoosh();
 		
 	}
