@@ -12,10 +12,10 @@ public class showcardbuttonScript : MonoBehaviour
 	void OnMouseDown ()
 	{
 		GameObject buttons=GameObject.Find("buttonholder");
-		var instance2 = Instantiate(bluecard,new Vector3(buttons.transform.position.x+0.4f,buttons.transform.position.y+2.3f,(float)StaticVariables.depth),Quaternion.identity)as Rigidbody2D;
-		instance2.transform.parent = buttons.transform;
+		var card = Instantiate(bluecard,new Vector3(buttons.transform.position.x+0.4f,buttons.transform.position.y+2.3f,StaticVariables.depth),Quaternion.identity)as Rigidbody2D;
+		card.transform.parent = buttons.transform;
 		// Named so redboxbluecardScript and itemSelection can find and match it.
-		instance2.name = "bluecard";
+		card.name = "bluecard";
 		// The button removes itself so the card is handed out once.
 		Destroy(gameObject);
 		SoundEffectsHelper.Instance.Makeboing();
